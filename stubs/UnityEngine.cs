@@ -18,7 +18,7 @@ namespace UnityEngine
         public Transform transform = new Transform();
         public Rigidbody rigidbody;
 
-        public void StartCoroutine_Auto(IEnumerator routine) => Time.Resume(routine);
+        public void StartCoroutine_Auto(IEnumerator routine) => Time.Resume(routine, Time.time);
 
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
@@ -41,10 +41,11 @@ namespace UnityEngine
         public static float time;
         static readonly List<(float due, IEnumerator routine)> waiting = new List<(float, IEnumerator)>();
 
-        internal static void Resume(IEnumerator routine)
+        // A wait counts from when the routine was due, so a long step doesn't shift what repeats.
+        internal static void Resume(IEnumerator routine, float from)
         {
             if (routine.MoveNext())
-                waiting.Add((time + ((routine.Current as WaitForSeconds)?.seconds ?? 0f), routine));
+                waiting.Add((from + ((routine.Current as WaitForSeconds)?.seconds ?? 0f), routine));
         }
 
         public static void Step(float seconds)
@@ -53,9 +54,9 @@ namespace UnityEngine
             // Frames of 1/60 s don't add up exactly: a wait ends within 0.1 ms.
             for (int i; (i = waiting.FindIndex(w => w.due <= time + 1e-4f)) >= 0;)
             {
-                var routine = waiting[i].routine;
+                var (due, routine) = waiting[i];
                 waiting.RemoveAt(i);
-                Resume(routine);
+                Resume(routine, due);
             }
         }
     }
