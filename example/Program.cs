@@ -19,7 +19,7 @@ for (string line; !quit && (line = Console.ReadLine()) != null;)
     float Number(int i) => float.Parse(words[i], CultureInfo.InvariantCulture);
     switch (words.FirstOrDefault())
     {
-        case "mouse": Input.axes["Mouse X"] = Number(1); Input.axes["Mouse Y"] = Number(2); break;
+        case "mouse": Input.buttons.Add(0); Input.axes["Mouse X"] = Number(1); Input.axes["Mouse Y"] = Number(2); break;
         case "touch": Input.touches = new[] { new Touch { position = new Vector2(Number(1), Number(2)) } }; break;
         case "escape": Input.keysUp.Add(KeyCode.Escape); break;
         case "click": banner.OnMouseUp(); break;

@@ -13,13 +13,17 @@ public class ChartBoost : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        // The interstitial is requested and the app quits in the same frame, so the ad may never
-        // appear.
+        // Quitting waits, so that the interstitial can appear before the app closes.
         if (UnityEngine.Input.GetKeyUp(KeyCode.Escape)) 
         {
             Chartboost.CBBinding.showInterstitial("Default");
-            UnityEngine.Application.Quit();
+            this.StartCoroutine_Auto(this.QuitAfterAd());
         }
+    }
+    public virtual System.Collections.IEnumerator QuitAfterAd()
+    {
+        yield return new UnityEngine.WaitForSeconds(3f);
+        UnityEngine.Application.Quit();
     }
     public virtual void Main()
     {

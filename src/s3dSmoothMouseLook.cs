@@ -38,7 +38,7 @@ public class s3dSmoothMouseLook : UnityEngine.MonoBehaviour
         deltaX = touch.position.x - UnityEngine.Screen.width / 2f;
         deltaY = touch.position.y - UnityEngine.Screen.height / 2f;
     }
-    else 
+    else if (!this.MouseDownRequired || UnityEngine.Input.GetMouseButton(0))
     {
         deltaX = UnityEngine.Input.GetAxis(@"Mouse X");
         deltaY = UnityEngine.Input.GetAxis(@"Mouse Y");

@@ -24,7 +24,6 @@ public static class HZInterstitialAd
 
 namespace com.example.googleplayplugin
 {
-    /// <summary>The Android ad plugin, reached by its Java class name through AndroidJavaObject.</summary>
     public class playads
     {
         bool interstitialLoaded;

@@ -78,14 +78,17 @@ namespace UnityEngine
     {
         public static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         public static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
+        public static readonly HashSet<int> buttons = new HashSet<int>();
         public static Touch[] touches = new Touch[0];
         public static int touchCount => touches.Length;
         public static float GetAxis(string axisName) => axes.GetValueOrDefault(axisName);
         public static bool GetKeyUp(KeyCode key) => keysUp.Contains(key);
+        public static bool GetMouseButton(int button) => buttons.Contains(button);
         public static void ResetInputAxes()
         {
             axes.Clear();
             keysUp.Clear();
+            buttons.Clear();
             touches = new Touch[0];
         }
     }

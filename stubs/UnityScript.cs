@@ -1,7 +1,6 @@
 // Stand-in for the UnityScript and Boo runtime, which no package serves: only what src/ calls.
 namespace UnityScript.Lang
 {
-    /// <summary>UnityScript's untyped, growing array.</summary>
     public class Array : System.Collections.ArrayList
     {
         public int length => Count;

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The stand-ins keep static state (clock, input, console), so the tests run one at a time.
+// The stand-ins' state is static.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class JobTests
@@ -82,6 +82,8 @@ public class JobTests
         Assert.Equal("Chartboost init: YOUR_CHARTBOOST_APP_ID, YOUR_CHARTBOOST_APP_SIGNATURE\nChartboost showInterstitial: Default\n", output.ToString());
         Input.keysUp.Add(KeyCode.Escape);
         chartboost.Update();
+        Assert.EndsWith("Default\n", output.ToString());
+        Time.Step(3f);
         Assert.EndsWith("Default\nt = " + Time.time.ToString("F2") + " s, Application.Quit\n", output.ToString());
     }
 
@@ -113,7 +115,10 @@ public class JobTests
         Input.axes["Mouse X"] = 10;
         Input.axes["Mouse Y"] = 4;
         look.Update();
-        Assert.Equal(Turned(20, 4), look.transform.localRotation);
+        Assert.Equal(Turned(0, 0), look.transform.localRotation);
+        Input.buttons.Add(0);
+        look.Update();
+        Assert.Equal(Turned(10, 2), look.transform.localRotation);
     }
 
     [Fact]
@@ -122,6 +127,7 @@ public class JobTests
         var look = Look();
         Input.axes["Mouse X"] = 10;
         Input.axes["Mouse Y"] = 50;
+        Input.buttons.Add(0);
         look.Update();
         look.Update();
         Assert.Equal(Turned(15, 60), look.transform.localRotation);
