@@ -9,7 +9,7 @@ public class SplashLogo : UnityEngine.MonoBehaviour
     }
     public virtual void Start()
     {
-        (this.StartCoroutine_Auto)(this.Splash());
+        this.StartCoroutine_Auto(this.Splash());
     }
     public virtual void Update()
     {
@@ -17,7 +17,7 @@ public class SplashLogo : UnityEngine.MonoBehaviour
     public virtual IEnumerator Splash()
     {
         // This waits three seconds of scaled time. The scene "game" must be included in the build.
-        yield return new WaitForSeconds((float)3);
+        yield return new WaitForSeconds(3f);
         Application.LoadLevel("game");
     }
     public virtual void Main()
