@@ -19,11 +19,11 @@ public class AdTextureSwitcher : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void SwapAdTexture()
     {
-        if ((UnityEngine.Object) this.AdDisplay.texture == (UnityEngine.Object) this.AdTextures[0]) 
+        if (this.AdDisplay.texture == this.AdTextures[0]) 
         {
             this.AdDisplay.texture = this.AdTextures[1];
         }
-        else if ((UnityEngine.Object) this.AdDisplay.texture == (UnityEngine.Object) this.AdTextures[1]) 
+        else if (this.AdDisplay.texture == this.AdTextures[1]) 
         {
             this.AdDisplay.texture = this.AdTextures[0];
         }
